@@ -9,7 +9,7 @@ public static class Program {
 		Camera.main.GetComponent<PlayFlourish>().DoFlourish();
 		Play(0.25f, KeyCode.Space);
 		Transform player = Camera.main.GetComponent<CameraFollow>().target;
-		for (; player.position.x < 200; player.position.x++) Play(0.25f);
+		for (; player.position.x < 300; player.position.x++) Play(0.25f);
 		bed.SendMessage("OnTriggerEnter", player.GetComponent<Collider>());
 		Play(20);
 	}
