@@ -12,16 +12,13 @@ public class CurtainAnimate : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		Vector3 lp = leftCurtain.position;
-		Vector3 rp = rightCurtain.position;
+		Vector3 leftTarget = leftCurtain.position;
+		leftTarget.x = txl;
 
-		Vector3 lpl = lp;
-		lpl.x = txl;
-
-		Vector3 lpr = rp;
-		lpr.x = txr;
-		iTween.MoveTo(leftCurtain.gameObject, lpl, 60f);
-		iTween.MoveTo(rightCurtain.gameObject, lpr, 60f);
+		Vector3 rightTarget = rightCurtain.position;
+		rightTarget.x = txr;
+		iTween.MoveTo(leftCurtain.gameObject, leftTarget, 60f);
+		iTween.MoveTo(rightCurtain.gameObject, rightTarget, 60f);
 	
 	}
 	
